@@ -101,11 +101,11 @@ namespace Configurator
     {
       byte[] bytes;
       if (this.englishRadioButton.Checked)
-        bytes = global::mibeRio.Properties.Resources.fw_en;
+        bytes = global::mibeRio.Properties.Resources.FirmwareEnglish;
       else if (this.italianRadioButton.Checked)
-        bytes = global::mibeRio.Properties.Resources.fw_it;
+        bytes = global::mibeRio.Properties.Resources.FirmwareItalian;
       else
-        bytes = global::mibeRio.Properties.Resources.fw_ru;
+        bytes = global::mibeRio.Properties.Resources.FirmwareRussian;
       File.WriteAllBytes(this.tempFilePath, bytes);
       this.StartFlashing();
     }

@@ -180,9 +180,12 @@ namespace Configurator {
 		/// </summary>
 		private float GetScalingFactor()
 		{
-			IntPtr desktopWnd = Graphics.FromHwnd(IntPtr.Zero).GetHdc();
+			Graphics desktop = Graphics.FromHwnd(IntPtr.Zero);
+			IntPtr desktopWnd = desktop.GetHdc();
 			int num1 = GetDeviceCaps(desktopWnd, 10);  //Get scale factor
-			return ((float)GetDeviceCaps(desktopWnd, 117) / (float)num1);
+			float factor = ((float)GetDeviceCaps(desktopWnd, 117) / (float)num1);
+			desktop.ReleaseHdc(desktopWnd);
+			return factor;
 		}
 
 		private static string serviceBaseUrl = StringTable.GetString545();
@@ -212,7 +215,7 @@ namespace Configurator {
 			// The handler is detached while the saved index is restored; otherwise setting
 			// SelectedIndex would save the setting again and exit the application.
 			languageCombo.SelectedIndexChanged -= LanguageCombo_SelectedIndexChanged;
-			languageCombo.SelectedIndex = mibeRio.Properties.Settings.Default.lang;
+			languageCombo.SelectedIndex = mibeRio.Properties.Settings.Default.Language;
 			languageCombo.SelectedIndexChanged += LanguageCombo_SelectedIndexChanged;
 
 			WaitPanel.BringToFront(); //spinner on the top
@@ -854,7 +857,7 @@ namespace Configurator {
 		/// constructor.
 		/// </summary>
 		private void LanguageCombo_SelectedIndexChanged(object sender, EventArgs e) {
-			mibeRio.Properties.Settings.Default.lang = languageCombo.SelectedIndex;
+			mibeRio.Properties.Settings.Default.Language = languageCombo.SelectedIndex;
 			mibeRio.Properties.Settings.Default.Save();
 			MessageBox.Show(StringTable.GetString421());
 			Application.Exit();
@@ -864,7 +867,7 @@ namespace Configurator {
 		/// Any stored value other than 0 or 1 falls back to the same key as 0.
 		/// </summary>
 		internal string GetLanguageKey() {
-			switch (mibeRio.Properties.Settings.Default.lang)
+			switch (mibeRio.Properties.Settings.Default.Language)
 			{
 				case 0:
 					return StringTable.GetString422();

@@ -23,7 +23,7 @@ namespace Configurator
       this.firmwarePath = szFileHex;
       this.form = pformKFU;
       this.form.SetStatus(StringTable.GetString622());
-      if (pformKFU.device != null && pformKFU.device.Device != null && pformKFU.device.Device.IsPolling)
+      if (pformKFU.device != null && pformKFU.device.Device != null && pformKFU.device.Device.isConnected)
       {
         Console.WriteLine(StringTable.GetString623());
         if (pformKFU.device.Device != null)

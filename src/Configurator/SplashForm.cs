@@ -44,7 +44,7 @@ namespace Configurator
             hintLabel = new Label();
             ((ISupportInitialize)(pictureBox)).BeginInit();
             SuspendLayout();
-            pictureBox.Image = mibeRio.Properties.Resources.dpi;
+            pictureBox.Image = mibeRio.Properties.Resources.DpiImage;
             pictureBox.Location = new System.Drawing.Point(12, 44);
             pictureBox.Name = StringResources.StringTable.GetString29();
             pictureBox.Size = new System.Drawing.Size(1212, 578);

@@ -11,7 +11,7 @@ namespace Configurator
 {
 	public class UpdateForm : MetroForm
 	{
-		private UpdateInfo updateInfo;
+		private AppVersionInfo updateInfo;
 
 		private string downloadPath = Directory.GetCurrentDirectory() + StringTable.GetString383();
 
@@ -43,7 +43,7 @@ namespace Configurator
 			metroLabel_ver.Text = Application.ProductVersion;
 		}
 
-		public UpdateForm(UpdateInfo info) : this()
+		public UpdateForm(AppVersionInfo info) : this()
 		{
 			updateInfo = info;
 			this.metroLabel_NEWVER.Text = info.version;

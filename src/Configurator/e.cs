@@ -173,7 +173,7 @@ namespace Configurator
 
 		private System.IO.Ports.SerialPort port;
 
-		public Thread pollThread;
+		public Thread PollThread;
 
 		public volatile bool isConnected;
 
@@ -196,9 +196,9 @@ namespace Configurator
 		{
 			this.mainForm = mainForm;
 			queue = new WorkQueue(this);
-			pollThread = new Thread(PollLoop);
-			pollThread.IsBackground = true;
-			pollThread.Start();
+			PollThread = new Thread(PollLoop);
+			PollThread.IsBackground = true;
+			PollThread.Start();
 		}
 
 		private void PollLoop()
@@ -342,7 +342,7 @@ namespace Configurator
 			return DateTime.UtcNow.Ticks;
 		}
 
-		public void ClosePort()
+		public void StopPolling()
 		{
 			try
 			{
