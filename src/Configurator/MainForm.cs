@@ -304,7 +304,7 @@ namespace Configurator {
 
 
 		internal void OnStatusReceived(string dd) {
-			return;
+			Device.EnqueueFrame(ProtocolConstants.NineCode, Encoding.ASCII.GetBytes(dd));
 		}
 
 		void RefreshActivationCodeLabel()

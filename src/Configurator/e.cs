@@ -203,6 +203,7 @@ namespace Configurator
 
 		private void PollLoop()
 		{
+			while (!mainForm.IsHandleCreated) System.Threading.Thread.Sleep(100);
 			while (true)
 			{
 				bool flag = EnsureOpen();
