@@ -213,7 +213,7 @@ namespace Configurator
 					mainForm.Invoke((MethodInvoker)UpdateLayout);
 					if (isConnected)
 					{
-						mainForm.WaitPanel.Invoke((MethodInvoker)ShowWaitPanel);
+						mainForm.Invoke((MethodInvoker)ShowWaitPanel);
 						System.Threading.Thread.Sleep(500);
 						SendRequest(32, OnIdentityReceived);
 						System.Threading.Thread.Sleep(5);

@@ -38,15 +38,15 @@ namespace Configurator.Tests
             WaitFor(() => File.Exists(Port) && File.Exists(Port + ".dev"));
             Device = new DeviceStandIn(Port, boot, firmware);
             Device.Activated = activated;
-            FileStream input = new FileStream(Port + ".dev", FileMode.Open, FileAccess.Read);
-            FileStream output = new FileStream(Port + ".dev", FileMode.Open, FileAccess.Write);
+            FileStream input = new FileStream(Port + ".dev", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            FileStream output = new FileStream(Port + ".dev", FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
             new Thread(() => { try { Device.Run(input, output); } catch (IOException) { } }) { IsBackground = true }.Start();
             return Device;
         }
 
         public void Unplug()
         {
-            socat.Kill();
+            Process.Start("kill", socat.Id.ToString()).WaitForExit();
             socat.WaitForExit();
             WaitFor(() => !File.Exists(Port));
         }
@@ -84,7 +84,48 @@ namespace Configurator.Tests
 
         public T Control<T>(string field)
         {
-            return (T)typeof(MainForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+            return Field<T>(Form, field);
+        }
+
+        public static T Field<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Raises a control's event as Windows Forms does, through its On... method.</summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>A frame as the program writes it to the device: 0x12, command, length, data, sum.</summary>
+        public static byte[] Frame(byte command, params byte[] data)
+        {
+            byte[] frame = new byte[data.Length + 4];
+            frame[0] = 0x12;
+            frame[1] = command;
+            frame[2] = (byte)frame.Length;
+            data.CopyTo(frame, 3);
+            for (int i = 0; i < frame.Length - 1; i++)
+                frame[frame.Length - 1] += frame[i];
+            return frame;
+        }
+
+        /// <summary>A reply as the device writes it: 0x20, command + 0x80, length, payload, sum.</summary>
+        public static byte[] Reply(byte command, params byte[] payload)
+        {
+            byte[] reply = Frame((byte)(command + 0x80), payload);
+            reply[0] = 0x20;
+            reply[reply.Length - 1] += 0x20 - 0x12;
+            return reply;
+        }
+
+        /// <summary>Starts the program with the device plugged in and waits until it has read the
+        /// device's modes and settings.</summary>
+        public void StartConnected()
+        {
+            Start();
+            WaitFor(() => Ui(() => Form.ModeList.Items.Count > 0 && !Form.WaitPanel.Visible));
         }
 
         public void Click(string field)
@@ -130,6 +171,9 @@ namespace Configurator.Tests
             {
                 Form.Device.PollThread.Abort();
                 Form.Device.StopPolling();
+                // Lets the replies that are still being handled (one waits a second) reach the
+                // form before it closes.
+                Thread.Sleep(1500);
             }
             if (socat != null && !socat.HasExited)
                 Unplug();

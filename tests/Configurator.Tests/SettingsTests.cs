@@ -1,0 +1,112 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using FontAwesome.Sharp;
+using Xunit;
+
+namespace Configurator.Tests
+{
+    /// <summary>The settings jobs, behind the licence check: the device is activated by the test.</summary>
+    public class SettingsTests
+    {
+        private static string[] Modes(Session session)
+        {
+            return session.Ui(() => session.Form.ModeList.Items.Cast<object>().Select(mode => mode.ToString()).ToArray());
+        }
+
+        [Fact]
+        public void TheDevicesModesAndSettingsAreReadAndReadAgainWhenTheTabIsEntered()
+        {
+            using (Session session = new Session())
+            {
+                DeviceStandIn device = session.PlugIn(activated: true);
+                device.Answer(Session.Frame(0x31, 3, 5, 200, 1));
+                session.StartConnected();
+                Assert.Equal(new[] { "Скорость", "Требуется обновление", "Передние шины" }, Modes(session));
+                Assert.Equal(new object[] { true, false, 2, true }, session.Ui(() => new object[] { session.Form.FirstOptionToggle.Checked, session.Form.SecondOptionToggle.Checked, session.Form.PortCombo.SelectedIndex, session.Form.DeviceToggle.Checked }));
+
+                device.Answer(Session.Frame(0x71, 0x10, 0x12, 0, 1));
+                device.Answer(Session.Frame(0x71, 0x10, 0x13, 0, 5));
+                device.Answer(Session.Frame(0x31, 1, 0));
+                session.Ui(() => Session.Raise(session.Form.SettingsTab, "OnEnter", EventArgs.Empty));
+                Session.WaitFor(() => session.Ui(() => session.Form.SecondOptionToggle.Checked && session.Form.PortCombo.SelectedIndex == 4));
+                Session.WaitFor(() => Modes(session).SequenceEqual(new[] { "Давление в шинах" }));
+            }
+        }
+
+        [Fact]
+        public void TheModeListIsEditedWithItsButtonsMenuAndDeleteKey()
+        {
+            using (Session session = new Session())
+            {
+                session.PlugIn(activated: true);
+                session.StartConnected();
+                Assert.Equal(new[] { "Давление в шинах", "Передние шины", "Задние шины" }, Modes(session));
+
+                session.Click("addModeButton");
+                ContextMenuStrip menu = session.Control<ContextMenuStrip>("addModeMenu");
+                string[] offered = session.Ui(() => menu.Items.Cast<ToolStripItem>().Select(item => item.Text).ToArray());
+                // BCModes is read only once the program has made its names (a lambda is compiled when
+                // it runs), or Mono may build the names before the program's resources are set.
+                Assert.Equal(session.Ui(() => mibeRio.BC.BCModes.AllModes.Count) - 3, offered.Length);
+                Assert.DoesNotContain("Передние шины", offered);
+                session.Ui(() => menu.Items.Cast<ToolStripItem>().Single(item => item.Text == "Скорость").PerformClick());
+                Assert.Equal("Скорость", Modes(session)[3]);
+
+                session.Ui(() => session.Form.ModeList.SelectedIndex = 3);
+                session.Click("moveUpButton");
+                Assert.Equal(new[] { "Давление в шинах", "Передние шины", "Скорость", "Задние шины" }, Modes(session));
+                session.Click("moveDownButton");
+                session.Click("moveDownButton");
+                Assert.Equal(new[] { "Давление в шинах", "Передние шины", "Задние шины", "Скорость" }, Modes(session));
+
+                session.Ui(() => session.Form.ModeList.SelectedIndex = 0);
+                session.Click("removeModeButton");
+                session.Ui(() => { session.Form.ModeList.SelectedIndex = 0; Session.Raise(session.Form.ModeList, "OnKeyUp", new KeyEventArgs(Keys.Delete)); });
+                Assert.Equal(new[] { "Задние шины", "Скорость" }, Modes(session));
+
+                session.Click("loadAllModesButton");
+                Assert.Equal(session.Ui(() => mibeRio.BC.BCModes.AllModes.Select(mode => mode.Name).ToArray()), Modes(session));
+                session.Click("clearModesButton");
+                Assert.Empty(Modes(session));
+            }
+        }
+
+        [Fact]
+        public void WriteSendsTheRegistersAndTheModeListAndTheDeviceKeepsThem()
+        {
+            using (Session session = new Session())
+            {
+                DeviceStandIn device = session.PlugIn(activated: true);
+                session.StartConnected();
+                session.Ui(() =>
+                {
+                    session.Form.FirstOptionToggle.Checked = false;
+                    session.Form.SecondOptionToggle.Checked = true;
+                    session.Form.PortCombo.SelectedIndex = 5;
+                    session.Form.ModeList.Items.RemoveAt(0);
+                });
+                session.Form.BeginInvoke((Action)(() => session.Control<IconButton>("writeButton").PerformClick()));
+                Assert.Equal("Настройки сохранены.", session.CloseMessage());
+                Assert.Equal(Session.Reply(0x32, 1, 2), device.Answer(Session.Frame(0x32, 0)));
+                Assert.Equal(Session.Reply(0x70, 0x10, 0x11, 0, 0, 0x10, 0x12, 0, 1, 0x10, 0x13, 0, 6, 0x10, 0x14, 0, 1), device.Answer(Session.Frame(0x70, 0)));
+            }
+        }
+
+        [Fact]
+        public void WriteRefusesAnEmptyListAndOneOver31()
+        {
+            using (Session session = new Session())
+            {
+                session.PlugIn(activated: true);
+                session.StartConnected();
+                session.Click("clearModesButton");
+                session.Form.BeginInvoke((Action)(() => session.Control<IconButton>("writeButton").PerformClick()));
+                Assert.Equal("Выберите от 1 до 31 режима.", session.CloseMessage());
+                session.Click("loadAllModesButton");
+                session.Form.BeginInvoke((Action)(() => session.Control<IconButton>("writeButton").PerformClick()));
+                Assert.Equal("Выберите от 1 до 31 режима.", session.CloseMessage());
+            }
+        }
+    }
+}
