@@ -215,7 +215,7 @@ namespace Configurator
     }
 
     /// <summary>Отмена обновления. Закрытие приложения.</summary>
-    internal void Quit() => Application.Exit();
+    internal void Quit() => Environment.Exit(0);
 
     /// <summary>Clean up any resources being used.</summary>
     protected override void Dispose(bool disposing)

@@ -69,7 +69,7 @@ namespace Configurator
 		{
 			Console.WriteLine(StringTable.GetString638());
 			Process.Start(StringTable.GetString639());
-			Application.Exit();
+			Environment.Exit(0);
 		}
 
 		private void OnDownloadProgress(object sender, DownloadProgressChangedEventArgs e)
@@ -89,7 +89,7 @@ namespace Configurator
 
 		private void metroButton_close_Click(object sender, EventArgs e)
 		{
-			Application.Exit();
+			Environment.Exit(0);
 		}
 
 		protected override void Dispose(bool disposing)

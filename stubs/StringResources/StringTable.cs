@@ -236,7 +236,7 @@ namespace StringResources
         public static string GetString597() { return "Starting the flasher."; }
         public static string GetString598() { return "Downloading: "; }
         public static string GetString599() { return "%"; }
-        public static string GetString600() { return "Device version:"; }
+        public static string GetString600() { return "Installed version:"; }
         public static string GetString601() { return "New version:"; }
         public static string GetString602() { return "readingLabel"; }
         public static string GetString603() { return "-"; }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,7 +22,10 @@ namespace Configurator.Tests
         public readonly string Folder;
         public DeviceStandIn Device;
         public MainForm Form;
+        public WebServiceStandIn Web;
+        private IWebProxy proxy;
         private Process socat;
+        private Process program;
         private Thread ui;
 
         public Session()
@@ -42,6 +46,58 @@ namespace Configurator.Tests
             FileStream output = new FileStream(Port + ".dev", FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
             new Thread(() => { try { Device.Run(input, output); } catch (IOException) { } }) { IsBackground = true }.Start();
             return Device;
+        }
+
+        /// <summary>Starts the web service stand-in and points the program at it, as http_proxy does.</summary>
+        public WebServiceStandIn GoOnline()
+        {
+            Web = new WebServiceStandIn { Files = Folder };
+            proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + Web.Start(0));
+            return Web;
+        }
+
+        /// <summary>Starts the program as its own process, as a user does, through the web service
+        /// stand-in where there is one.</summary>
+        public Process StartProcess()
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(MainForm).Assembly.Location + "\"") { UseShellExecute = false, WorkingDirectory = Folder };
+            if (Web != null)
+                start.EnvironmentVariables["http_proxy"] = ((WebProxy)WebRequest.DefaultWebProxy).Address.ToString();
+            return program = Process.Start(start);
+        }
+
+        /// <summary>The id of the first window with this title, or "" while there is none.</summary>
+        public static string FindWindow(string title)
+        {
+            using (Process tool = Process.Start(new ProcessStartInfo("xdotool", "search --name \"^" + title + "$\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = tool.StandardOutput.ReadToEnd().Trim();
+                tool.WaitForExit();
+                return output.Split('\n')[0];
+            }
+        }
+
+        /// <summary>Waits for a window with this title and for it to be shown, and returns its id.</summary>
+        public static string WaitForWindow(string title)
+        {
+            string window = null;
+            WaitFor(() => (window = FindWindow(title)) != "");
+            Thread.Sleep(1000);
+            return window;
+        }
+
+        /// <summary>Focuses the window and types the keys, as a user does.</summary>
+        public static void Type(string window, string keys)
+        {
+            Process.Start("xdotool", "windowfocus " + window).WaitForExit();
+            Process.Start("xdotool", "key " + keys).WaitForExit();
+        }
+
+        /// <summary>Clicks at a point of the window, as a user does.</summary>
+        public static void Click(string window, int x, int y)
+        {
+            Process.Start("xdotool", "mousemove --window " + window + " " + x + " " + y + " click 1").WaitForExit();
         }
 
         public void Unplug()
@@ -167,18 +223,27 @@ namespace Configurator.Tests
 
         public void Dispose()
         {
+            if (program != null && !program.HasExited)
+                program.Kill();
             if (Form != null && Form.Device != null)
             {
                 Form.Device.PollThread.Abort();
                 Form.Device.StopPolling();
-                // Lets the replies that are still being handled (one waits a second) reach the
-                // form before it closes.
-                Thread.Sleep(1500);
             }
             if (socat != null && !socat.HasExited)
                 Unplug();
-            foreach (Form open in OpenForms())
+            if (Web != null)
+            {
+                Web.Stop();
+                WebRequest.DefaultWebProxy = proxy;
+            }
+            // Dialogs close first; the replies that were waiting on them (one then waits a second)
+            // reach the main window before it closes.
+            foreach (Form open in OpenForms().Where(open => open != Form))
                 open.BeginInvoke((Action)open.Close);
+            Thread.Sleep(2000);
+            if (Form != null && !Form.IsDisposed)
+                Form.BeginInvoke((Action)Form.Close);
             if (ui != null)
                 ui.Join(5000);
             Environment.CurrentDirectory = Path.GetTempPath();

@@ -55,26 +55,20 @@ namespace Configurator.Tests
         [Fact]
         public void AScaledDesktopShowsTheHelpPictureInsteadAndClosingItExits()
         {
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(MainForm).Assembly.Location + "\"") { UseShellExecute = false };
-            start.EnvironmentVariables["CONFIGURATOR_DISPLAY_SCALE"] = "1.25";
-            using (Process program = Process.Start(start))
+            Environment.SetEnvironmentVariable("CONFIGURATOR_DISPLAY_SCALE", "1.25");
+            try
             {
-                string help = null;
-                Session.WaitFor(() => (help = XDoTool("search --name ^Help$")) != "");
-                XDoTool("windowfocus " + help);
-                XDoTool("key space");
-                Assert.True(program.WaitForExit(10000));
-                Assert.Equal(0, program.ExitCode);
+                using (Session session = new Session())
+                {
+                    Process program = session.StartProcess();
+                    Session.Type(Session.WaitForWindow("Help"), "space");
+                    Assert.True(program.WaitForExit(10000));
+                    Assert.Equal(0, program.ExitCode);
+                }
             }
-        }
-
-        private static string XDoTool(string arguments)
-        {
-            using (Process tool = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            finally
             {
-                string output = tool.StandardOutput.ReadToEnd().Trim();
-                tool.WaitForExit();
-                return output;
+                Environment.SetEnvironmentVariable("CONFIGURATOR_DISPLAY_SCALE", null);
             }
         }
     }

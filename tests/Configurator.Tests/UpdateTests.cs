@@ -1,0 +1,181 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MetroFramework.Controls;
+using Xunit;
+
+namespace Configurator.Tests
+{
+    /// <summary>The web service jobs: program and firmware updates, flashing, online activation.</summary>
+    public class UpdateTests
+    {
+        private const int Pages = 49, PageSize = 2048, Header = 2057;
+
+        [Fact]
+        public void AnOfferedProgramUpdateDownloadsAndStartsTheInstallerThenTheProgramExits()
+        {
+            using (Session session = new Session())
+            {
+                WebServiceStandIn web = session.GoOnline();
+                web.AppVersion = "1.05";
+                web.Installer = "offered-setup.exe";
+                File.Copy(typeof(InstallerStandIn).Assembly.Location, Path.Combine(session.Folder, web.Installer));
+                Process program = session.StartProcess();
+                Session.Type(Session.WaitForWindow("Program update"), "space");
+                Assert.True(program.WaitForExit(15000));
+                Assert.Equal(0, program.ExitCode);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(session.Folder, web.Installer)), File.ReadAllBytes(Path.Combine(session.Folder, "setup.exe")));
+                Session.WaitFor(() => File.Exists(Path.Combine(session.Folder, "installer-ran.txt")));
+            }
+        }
+
+        [Fact]
+        public void AnEqualProgramVersionStartsTheProgramAsUsual()
+        {
+            using (Session session = new Session())
+            {
+                session.GoOnline().AppVersion = "1.01";
+                Process program = session.StartProcess();
+                Session.WaitFor(() => Session.FindWindow("Configurator") != "");
+                Assert.Equal("", Session.FindWindow("Program update"));
+            }
+        }
+
+        private static FlashForm WaitForFlashForm()
+        {
+            FlashForm flash = null;
+            Session.WaitFor(() => (flash = Session.OpenForms().OfType<FlashForm>().FirstOrDefault()) != null && flash.IsHandleCreated);
+            return flash;
+        }
+
+        private static string Text(Form form, string field)
+        {
+            return (string)form.Invoke((Func<string>)(() => Session.Field<Control>(form, field).Text));
+        }
+
+        /// <summary>Puts the device in boot mode, presses Update in the flash window of the program
+        /// that runs as its own process (the flasher ends the process), waits until the program has
+        /// exited, and returns the pages that the device kept.</summary>
+        private static byte[] Flash(Session session, Process program, string window)
+        {
+            session.Unplug();
+            session.PlugIn(boot: true);
+            Session.Click(window, 395, 207);
+            Assert.True(program.WaitForExit(120000));
+            Assert.Equal(0, program.ExitCode);
+            return File.ReadAllBytes(Path.Combine(session.Folder, Session.Port + ".pages"));
+        }
+
+        private static byte[] PagesOf(byte[] image)
+        {
+            return image.Skip(Header).Take(Pages * PageSize).ToArray();
+        }
+
+        [Fact]
+        public void OnlineANewerFirmwareIsOfferedWithItsVersionAndLog()
+        {
+            using (Session session = new Session())
+            {
+                WebServiceStandIn web = session.GoOnline();
+                web.FirmwareVersion = 1.05f;
+                web.FirmwareLog = "Faster start";
+                web.Firmware = "firmware.bin";
+                session.PlugIn(activated: true);
+                session.Start();
+                FlashForm flash = WaitForFlashForm();
+                Assert.Equal("1.05", Text(flash, "versionLabel"));
+                Assert.Equal("Changes: Faster start", Text(flash, "logTextBox"));
+            }
+        }
+
+        [Fact]
+        public void OfflineADeviceOlderThanExpectedGetsTheFlashWindowWithTheLanguageChoice()
+        {
+            using (Session session = new Session())
+            {
+                session.PlugIn(firmware: "1.01", activated: true);
+                session.Start();
+                FlashForm flash = WaitForFlashForm();
+                Assert.Equal("1.02", Text(flash, "versionLabel"));
+                Assert.Equal("v1.01", Text(flash, "readingLabel"));
+                Assert.True((bool)flash.Invoke((Func<bool>)(() => Session.Field<GroupBox>(flash, "languageGroupBox").Visible)));
+            }
+        }
+
+        [Fact]
+        public void OnlineTheFirmwareForTheChosenLanguageIsDownloadedAndFlashed()
+        {
+            using (Session session = new Session())
+            {
+                WebServiceStandIn web = session.GoOnline();
+                web.FirmwareVersion = 1.05f;
+                web.Firmware = "firmware.bin";
+                byte[] english = new byte[102413];
+                new Random(7).NextBytes(english);
+                File.WriteAllBytes(Path.Combine(session.Folder, "firmware_en.bin"), english);
+                File.WriteAllBytes(Path.Combine(session.Folder, "firmware_ru.bin"), new byte[102413]);
+                session.PlugIn(activated: true);
+                Process program = session.StartProcess();
+                string window = Session.WaitForWindow("Firmware update");
+                Session.Click(window, 314, 102);
+                Assert.Equal(PagesOf(english), Flash(session, program, window));
+            }
+        }
+
+        [Fact]
+        public void OfflineTheEmbeddedFirmwareIsFlashed()
+        {
+            using (Session session = new Session())
+            {
+                session.PlugIn(firmware: "1.01", activated: true);
+                Process program = session.StartProcess();
+                Assert.Equal(PagesOf(mibeRio.Properties.Resources.FirmwareRussian), Flash(session, program, Session.WaitForWindow("Firmware update")));
+            }
+        }
+
+        private static void Drop(Session session, string file)
+        {
+            File.WriteAllBytes(Path.Combine(session.Folder, file), new byte[1000]);
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(session.Folder, file) });
+            session.Form.BeginInvoke((Action)(() => Session.Raise(session.Form, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All))));
+        }
+
+        [Fact]
+        public void ADroppedFirmwareFileOpensTheFlashWindowAndOneOfTheWrongSizeIsRefused()
+        {
+            using (Session session = new Session())
+            {
+                session.PlugIn(activated: true);
+                session.StartConnected();
+                Drop(session, "notes.txt");
+                System.Threading.Thread.Sleep(1000);
+                Assert.Empty(Session.OpenForms().OfType<FlashForm>());
+
+                Drop(session, "bad.bin");
+                FlashForm flash = WaitForFlashForm();
+                Button update = Session.Field<Button>(flash, "updateButton");
+                flash.BeginInvoke((Action)update.PerformClick);
+                Assert.Equal("The firmware file is not valid.", session.CloseMessage());
+                Assert.True((bool)flash.Invoke((Func<bool>)(() => update.Enabled)));
+            }
+        }
+
+        [Fact]
+        public void TheOnlineActivationRequestIsRefusedAndTheSettingsStayLocked()
+        {
+            using (Session session = new Session())
+            {
+                session.GoOnline();
+                session.PlugIn();
+                session.Start();
+                Form dialog = null;
+                Session.WaitFor(() => (dialog = Session.OpenForms().OfType<SubmitForm>().FirstOrDefault()) != null && dialog.IsHandleCreated);
+                dialog.BeginInvoke((Action)(() => Session.Field<Button>(dialog, "onlineButton").PerformClick()));
+                Session.WaitFor(() => !Session.OpenForms().OfType<SubmitForm>().Any());
+                Session.WaitFor(() => !session.Ui(() => session.Control<MetroTabControl>("mainTabs").Enabled));
+            }
+        }
+    }
+}
