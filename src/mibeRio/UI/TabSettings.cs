@@ -66,7 +66,6 @@ namespace mibeRio.UI
                     form.ModeList.Invoke((MethodInvoker)delegate
                     {
                         this.form.ModeList.Items.Clear();
-                    });
                     byte[] array2 = array;
                     for (int i = 0; i < array2.Length; i++)
                     {
@@ -80,6 +79,7 @@ namespace mibeRio.UI
                         }
                         
                     }
+                    });
                 }
             });
             System.Threading.Thread.Sleep(50);
