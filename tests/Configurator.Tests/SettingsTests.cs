@@ -73,6 +73,23 @@ namespace Configurator.Tests
         }
 
         [Fact]
+        public void TheAddMenuLeavesOutModesAboveTheFirmwareVersion()
+        {
+            using (Session session = new Session())
+            {
+                // Online with no firmware offered, so that an older firmware opens no flash window.
+                session.GoOnline();
+                session.PlugIn(firmware: "1.005", activated: true);
+                session.StartConnected();
+                session.Click("addModeButton");
+                ContextMenuStrip menu = session.Control<ContextMenuStrip>("addModeMenu");
+                string[] offered = session.Ui(() => menu.Items.Cast<ToolStripItem>().Select(item => item.Text).ToArray());
+                Assert.Contains("Ток батареи", offered);
+                Assert.DoesNotContain("ОЖ и масло", offered);
+            }
+        }
+
+        [Fact]
         public void WriteSendsTheRegistersAndTheModeListAndTheDeviceKeepsThem()
         {
             using (Session session = new Session())
