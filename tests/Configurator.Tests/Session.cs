@@ -189,12 +189,13 @@ namespace Configurator.Tests
             Ui(() => Control<Button>(field).PerformClick());
         }
 
-        /// <summary>Waits for an open message box or dialog, returns its text and closes it.</summary>
-        public string CloseMessage(Func<Form, bool> which = null)
+        /// <summary>Waits for an open message box, returns its text and closes it.</summary>
+        public string CloseMessage()
         {
             Form box = null;
-            WaitFor(() => (box = OpenForms().FirstOrDefault(which ?? (f => f.GetType().Name == "MessageBoxForm"))) != null);
-            string text = (string)box.Invoke((Func<string>)(() => MessageText(box)));
+            WaitFor(() => (box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null);
+            // Mono's message box keeps its text in this field.
+            string text = (string)box.Invoke((Func<string>)(() => (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)));
             box.Invoke((Action)box.Close);
             return text;
         }
@@ -202,12 +203,6 @@ namespace Configurator.Tests
         public static Form[] OpenForms()
         {
             return Application.OpenForms.Cast<Form>().ToArray();
-        }
-
-        private static string MessageText(Form box)
-        {
-            FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            return field != null ? (string)field.GetValue(box) : box.Text;
         }
 
         public static void WaitFor(Func<bool> condition, int seconds = 15)
