@@ -54,8 +54,7 @@ namespace Configurator.Tests
             {
                 DeviceStandIn device = session.PlugIn();
                 session.Start();
-                Form dialog = null;
-                Session.WaitFor(() => (dialog = Session.OpenForms().OfType<SubmitForm>().FirstOrDefault()) != null && dialog.IsHandleCreated);
+                Form dialog = Session.WaitForForm<SubmitForm>();
                 Assert.Equal("1AEC3C3B0F0E", dialog.Invoke((Func<string>)(() => Session.Field<TextBox>(dialog, "serviceCodeTextBox").Text)));
 
                 TextBox typed = Session.Field<TextBox>(dialog, "codeTextBox");

@@ -20,7 +20,6 @@ namespace Configurator.Tests
     {
         public const string Port = "COM7";
         public readonly string Folder;
-        public DeviceStandIn Device;
         public MainForm Form;
         public WebServiceStandIn Web;
         private IWebProxy proxy;
@@ -40,12 +39,12 @@ namespace Configurator.Tests
         {
             socat = Process.Start(new ProcessStartInfo("socat", "pty,link=" + Port + ".dev,raw,echo=0 pty,link=" + Port + ",raw,echo=0") { UseShellExecute = false });
             WaitFor(() => File.Exists(Port) && File.Exists(Port + ".dev"));
-            Device = new DeviceStandIn(Port, boot, firmware);
-            Device.Activated = activated;
+            DeviceStandIn device = new DeviceStandIn(Port, boot, firmware);
+            device.Activated = activated;
             FileStream input = new FileStream(Port + ".dev", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             FileStream output = new FileStream(Port + ".dev", FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
-            new Thread(() => { try { Device.Run(input, output); } catch (IOException) { } }) { IsBackground = true }.Start();
-            return Device;
+            new Thread(() => { try { device.Run(input, output); } catch (IOException) { } }) { IsBackground = true }.Start();
+            return device;
         }
 
         /// <summary>Starts the web service stand-in and points the program at it, as http_proxy does.</summary>
@@ -110,13 +109,6 @@ namespace Configurator.Tests
         /// <summary>Starts the program as Program.Main does and waits for its window.</summary>
         public MainForm Start()
         {
-            StartWithoutWaiting();
-            WaitFor(() => Form != null && Form.IsHandleCreated);
-            return Form;
-        }
-
-        public Thread StartWithoutWaiting()
-        {
             ui = new Thread(() =>
             {
                 Form = new MainForm();
@@ -125,7 +117,16 @@ namespace Configurator.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            return ui;
+            WaitFor(() => Form != null && Form.IsHandleCreated);
+            return Form;
+        }
+
+        /// <summary>Waits for an open window of this kind, such as a dialog, and returns it.</summary>
+        public static T WaitForForm<T>() where T : Form
+        {
+            T form = null;
+            WaitFor(() => (form = OpenForms().OfType<T>().FirstOrDefault()) != null && form.IsHandleCreated);
+            return form;
         }
 
         public T Ui<T>(Func<T> read)

@@ -43,13 +43,6 @@ namespace Configurator.Tests
             }
         }
 
-        private static FlashForm WaitForFlashForm()
-        {
-            FlashForm flash = null;
-            Session.WaitFor(() => (flash = Session.OpenForms().OfType<FlashForm>().FirstOrDefault()) != null && flash.IsHandleCreated);
-            return flash;
-        }
-
         private static string Text(Form form, string field)
         {
             return (string)form.Invoke((Func<string>)(() => Session.Field<Control>(form, field).Text));
@@ -84,7 +77,7 @@ namespace Configurator.Tests
                 web.Firmware = "firmware.bin";
                 session.PlugIn(activated: true);
                 session.Start();
-                FlashForm flash = WaitForFlashForm();
+                FlashForm flash = Session.WaitForForm<FlashForm>();
                 Assert.Equal("1.05", Text(flash, "versionLabel"));
                 Assert.Equal("Changes: Faster start", Text(flash, "logTextBox"));
             }
@@ -97,7 +90,7 @@ namespace Configurator.Tests
             {
                 session.PlugIn(firmware: "1.01", activated: true);
                 session.Start();
-                FlashForm flash = WaitForFlashForm();
+                FlashForm flash = Session.WaitForForm<FlashForm>();
                 Assert.Equal("1.02", Text(flash, "versionLabel"));
                 Assert.Equal("v1.01", Text(flash, "readingLabel"));
                 Assert.True((bool)flash.Invoke((Func<bool>)(() => Session.Field<GroupBox>(flash, "languageGroupBox").Visible)));
@@ -154,7 +147,7 @@ namespace Configurator.Tests
                 Assert.Empty(Session.OpenForms().OfType<FlashForm>());
 
                 Drop(session, "bad.bin");
-                FlashForm flash = WaitForFlashForm();
+                FlashForm flash = Session.WaitForForm<FlashForm>();
                 Button update = Session.Field<Button>(flash, "updateButton");
                 flash.BeginInvoke((Action)update.PerformClick);
                 Assert.Equal("The firmware file is not valid.", session.CloseMessage());
@@ -170,8 +163,7 @@ namespace Configurator.Tests
                 session.GoOnline();
                 session.PlugIn();
                 session.Start();
-                Form dialog = null;
-                Session.WaitFor(() => (dialog = Session.OpenForms().OfType<SubmitForm>().FirstOrDefault()) != null && dialog.IsHandleCreated);
+                Form dialog = Session.WaitForForm<SubmitForm>();
                 dialog.BeginInvoke((Action)(() => Session.Field<Button>(dialog, "onlineButton").PerformClick()));
                 Session.WaitFor(() => !Session.OpenForms().OfType<SubmitForm>().Any());
                 Session.WaitFor(() => !session.Ui(() => session.Control<MetroTabControl>("mainTabs").Enabled));
