@@ -203,7 +203,9 @@ namespace Configurator
 
 		private void PollLoop()
 		{
-			while (!mainForm.IsHandleCreated) System.Threading.Thread.Sleep(100);
+			// Under Mono the form has its handle before it knows its thread; an Invoke made then runs
+			// here and makes the wait panel's window on this thread, where later calls to it hang.
+			while (!mainForm.InvokeRequired) System.Threading.Thread.Sleep(100);
 			while (true)
 			{
 				bool flag = EnsureOpen();
