@@ -185,9 +185,24 @@ namespace Configurator.Tests
             WaitFor(() => Ui(() => Form.ModeList.Items.Count > 0 && !Form.WaitPanel.Visible));
         }
 
+        /// <summary>Clicks a control as a mouse click does: the focus moves to it, then it is clicked;
+        /// waits for any read of the device that the focus started to end.</summary>
+        public void Click(Control control)
+        {
+            Ui(() => { control.Focus(); Raise(control, "OnClick", EventArgs.Empty); });
+            WaitFor(() => Ui(() => !Form.WaitPanel.Visible));
+        }
+
         public void Click(string field)
         {
-            Ui(() => Control<Button>(field).PerformClick());
+            Click(Control<Control>(field));
+        }
+
+        /// <summary>Selects an item of the mode list as a mouse click on it does.</summary>
+        public void SelectMode(int index)
+        {
+            Click(Form.ModeList);
+            Ui(() => Form.ModeList.SelectedIndex = index);
         }
 
         /// <summary>Waits for an open message box, returns its text and closes it.</summary>

@@ -15,7 +15,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void TheDevicesModesAndSettingsAreReadAndReadAgainWhenTheTabIsEntered()
+        public void TheDevicesModesAndSettingsAreReadAndReadAgainWhenTheFocusComesBackIntoThePage()
         {
             using (Session session = new Session())
             {
@@ -25,10 +25,12 @@ namespace Configurator.Tests
                 Assert.Equal(new[] { "Скорость", "Требуется обновление", "Передние шины" }, Modes(session));
                 Assert.Equal(new object[] { true, false, 2, true }, session.Ui(() => new object[] { session.Form.FirstOptionToggle.Checked, session.Form.SecondOptionToggle.Checked, session.Form.PortCombo.SelectedIndex, session.Form.DeviceToggle.Checked }));
 
+                session.Click(session.Form.ModeList);
                 device.Answer(Session.Frame(0x71, 0x10, 0x12, 0, 1));
                 device.Answer(Session.Frame(0x71, 0x10, 0x13, 0, 5));
                 device.Answer(Session.Frame(0x31, 1, 0));
-                session.Ui(() => Session.Raise(session.Form.SettingsTab, "OnEnter", EventArgs.Empty));
+                session.Ui(() => session.Control<Control>("languageCombo").Focus());
+                session.Click(session.Form.ModeList);
                 Session.WaitFor(() => session.Ui(() => session.Form.SecondOptionToggle.Checked && session.Form.PortCombo.SelectedIndex == 4));
                 Session.WaitFor(() => Modes(session).SequenceEqual(new[] { "Давление в шинах" }));
             }
@@ -53,16 +55,17 @@ namespace Configurator.Tests
                 session.Ui(() => menu.Items.Cast<ToolStripItem>().Single(item => item.Text == "Скорость").PerformClick());
                 Assert.Equal("Скорость", Modes(session)[3]);
 
-                session.Ui(() => session.Form.ModeList.SelectedIndex = 3);
+                session.SelectMode(3);
                 session.Click("moveUpButton");
                 Assert.Equal(new[] { "Давление в шинах", "Передние шины", "Скорость", "Задние шины" }, Modes(session));
                 session.Click("moveDownButton");
                 session.Click("moveDownButton");
                 Assert.Equal(new[] { "Давление в шинах", "Передние шины", "Задние шины", "Скорость" }, Modes(session));
 
-                session.Ui(() => session.Form.ModeList.SelectedIndex = 0);
+                session.SelectMode(0);
                 session.Click("removeModeButton");
-                session.Ui(() => { session.Form.ModeList.SelectedIndex = 0; Session.Raise(session.Form.ModeList, "OnKeyUp", new KeyEventArgs(Keys.Delete)); });
+                session.SelectMode(0);
+                session.Ui(() => Session.Raise(session.Form.ModeList, "OnKeyUp", new KeyEventArgs(Keys.Delete)));
                 Assert.Equal(new[] { "Задние шины", "Скорость" }, Modes(session));
 
                 session.Click("loadAllModesButton");
@@ -96,14 +99,15 @@ namespace Configurator.Tests
             {
                 DeviceStandIn device = session.PlugIn(activated: true);
                 session.StartConnected();
-                session.Ui(() =>
-                {
-                    session.Form.FirstOptionToggle.Checked = false;
-                    session.Form.SecondOptionToggle.Checked = true;
-                    session.Form.PortCombo.SelectedIndex = 5;
-                    session.Form.ModeList.Items.RemoveAt(0);
-                });
-                session.Form.BeginInvoke((Action)(() => session.Control<IconButton>("writeButton").PerformClick()));
+                // The first click into the page reads the device again; the clicks after it edit.
+                session.SelectMode(0);
+                session.Click("removeModeButton");
+                session.Click(session.Form.FirstOptionToggle);
+                session.Click(session.Form.SecondOptionToggle);
+                session.Click(session.Form.PortCombo);
+                session.Ui(() => session.Form.PortCombo.SelectedIndex = 5);
+                IconButton write = session.Control<IconButton>("writeButton");
+                session.Form.BeginInvoke((Action)(() => { write.Focus(); write.PerformClick(); }));
                 Assert.Equal("Настройки сохранены.", session.CloseMessage());
                 Assert.Equal(Session.Reply(0x32, 1, 2), device.Answer(Session.Frame(0x32, 0)));
                 Assert.Equal(Session.Reply(0x70, 0x10, 0x11, 0, 0, 0x10, 0x12, 0, 1, 0x10, 0x13, 0, 6, 0x10, 0x14, 0, 1), device.Answer(Session.Frame(0x70, 0)));
@@ -117,6 +121,7 @@ namespace Configurator.Tests
             {
                 session.PlugIn(activated: true);
                 session.StartConnected();
+                session.Click(session.Form.ModeList);
                 session.Click("clearModesButton");
                 session.Form.BeginInvoke((Action)(() => session.Control<IconButton>("writeButton").PerformClick()));
                 Assert.Equal("Выберите от 1 до 31 режима.", session.CloseMessage());

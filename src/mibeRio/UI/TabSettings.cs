@@ -19,8 +19,11 @@ namespace mibeRio.UI
 
 		private bool needsEnterHook = true;
 
+		private bool focusInside;
+
 		public TabSettings()
 		{
+			this.Leave += delegate { this.focusInside = false; };
 		}
 
 		public void bind(MainForm form1) {
@@ -33,6 +36,9 @@ namespace mibeRio.UI
         }
 
         public void mEnter(object sender, EventArgs e) {
+            if (this.focusInside)
+                return;
+            this.focusInside = true;
             System.Console.WriteLine(StringTable.GetString653());
             ReqSettings();
         }
