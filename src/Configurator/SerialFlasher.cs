@@ -15,7 +15,7 @@ namespace Configurator
     private bool connected;
     private byte[] receiveBuffer;
     private byte answer;
-    private bool answerReceived;
+    private volatile bool answerReceived;
     private bool waitingForStart = true;
 
     public SerialFlasher(FlashForm pformKFU, string szFileHex)
@@ -94,7 +94,11 @@ namespace Configurator
               this.form.SetStatus(StringTable.GetString631());
               for (int index = 0; index < 49; ++index)
               {
-                this.FlashPage(index);
+                if (!this.FlashPage(index))
+                {
+                  this.form.SetStatus(StringTable.GetString627());
+                  return;
+                }
                 this.form.SetProgress(index + 1, 49);
                 Console.WriteLine(StringTable.GetString632() + index.ToString());
               }
@@ -119,9 +123,10 @@ namespace Configurator
               Application.Exit();
               return;
             }
+            this.connected = false;
           }
-          Thread.Sleep(100);
         }
+        Thread.Sleep(100);
       }
     }
 
@@ -147,17 +152,19 @@ namespace Configurator
       this.port.Write(frame, 0, frame.Length);
     }
 
-    private void FlashPage(int index)
+    private bool FlashPage(int index)
     {
       this.SendFrame((byte) 5, new byte[1]{ (byte) index });
       this.WaitForAnswer(byte.MaxValue);
-      this.WritePageData(index);
+      if (!this.WritePageData(index))
+        return false;
       this.SendCommand((byte) 96);
       this.WaitForAnswer(byte.MaxValue);
+      return true;
     }
 
     /// <summary>Записываем страницу прошивки в микроконтроллер.</summary>
-    private void WritePageData(int index)
+    private bool WritePageData(int index)
     {
       using (BinaryReader binaryReader = new BinaryReader((Stream) File.Open(this.firmwarePath, FileMode.Open)))
       {
@@ -167,8 +174,11 @@ namespace Configurator
         for (int index1 = 0; index1 < 64; ++index1)
         {
           binaryReader.Read(numArray, 0, 32);
+          int tries = 0;
           do
           {
+            if (++tries > 5)
+              return false;
             numArray[32] = (byte) index1;
             this.SendFrame((byte) 80, numArray);
             Console.WriteLine(StringTable.GetString634() + index.ToString() + StringTable.GetString635() + index1.ToString() + StringTable.GetString636());
@@ -176,6 +186,7 @@ namespace Configurator
           while (!this.WaitForAnswer(byte.MaxValue));
         }
       }
+      return true;
     }
 
     /// <summary>

@@ -34,8 +34,10 @@ namespace Configurator.Tests
             Environment.CurrentDirectory = Folder;
         }
 
-        /// <summary>Plugs the device stand-in in; the caller may set its licence state first.</summary>
-        public DeviceStandIn PlugIn(bool boot = false, string firmware = "1.02", bool activated = false)
+        /// <summary>Plugs the device stand-in in; the caller may set its licence state first. The
+        /// device misses the first bytes that it is sent where asked, as a boot loader that is still
+        /// starting does.</summary>
+        public DeviceStandIn PlugIn(bool boot = false, string firmware = "1.02", bool activated = false, int missed = 0)
         {
             socat = Process.Start(new ProcessStartInfo("socat", "pty,link=" + Port + ".dev,raw,echo=0 pty,link=" + Port + ",raw,echo=0") { UseShellExecute = false });
             WaitFor(() => File.Exists(Port) && File.Exists(Port + ".dev"));
@@ -43,7 +45,7 @@ namespace Configurator.Tests
             device.Activated = activated;
             FileStream input = new FileStream(Port + ".dev", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             FileStream output = new FileStream(Port + ".dev", FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
-            new Thread(() => { try { device.Run(input, output); } catch (IOException) { } }) { IsBackground = true }.Start();
+            new Thread(() => { try { while (missed-- > 0) input.ReadByte(); device.Run(input, output); } catch (IOException) { } }) { IsBackground = true }.Start();
             return device;
         }
 

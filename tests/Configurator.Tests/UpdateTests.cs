@@ -48,17 +48,31 @@ namespace Configurator.Tests
             return (string)form.Invoke((Func<string>)(() => Session.Field<Control>(form, field).Text));
         }
 
-        /// <summary>Puts the device in boot mode, presses Update in the flash window of the program
-        /// that runs as its own process (the flasher ends the process), waits until the program has
-        /// exited, and returns the pages that the device kept.</summary>
+        /// <summary>Presses Update in the flash window of the program that runs as its own process
+        /// (the flasher ends the process), then puts the device in boot mode as the window asks,
+        /// waits until the program has exited, and returns the pages that the device kept.</summary>
         private static byte[] Flash(Session session, Process program, string window)
         {
-            session.Unplug();
-            session.PlugIn(boot: true);
             Session.Click(window, 395, 207);
+            Session.WaitForWindow("Connect the device in boot mode.");
+            // While it waits for the device, the program does not keep a processor busy.
+            double waiting = ProcessorSeconds(program);
+            System.Threading.Thread.Sleep(3000);
+            Assert.InRange(ProcessorSeconds(program) - waiting, 0, 1);
+            session.Unplug();
+            // The boot loader misses the first start command (5 bytes); the flasher sends it again.
+            session.PlugIn(boot: true, missed: 5);
             Assert.True(program.WaitForExit(120000));
             Assert.Equal(0, program.ExitCode);
             return File.ReadAllBytes(Path.Combine(session.Folder, Session.Port + ".pages"));
+        }
+
+        /// <summary>The processor time that the process has used (Mono's Process tells none for
+        /// another process): its user and system clock ticks, a hundred a second.</summary>
+        private static double ProcessorSeconds(Process program)
+        {
+            string[] stat = File.ReadAllText("/proc/" + program.Id + "/stat").Split(')')[1].Split(' ');
+            return (long.Parse(stat[12]) + long.Parse(stat[13])) / 100.0;
         }
 
         private static byte[] PagesOf(byte[] image)
@@ -125,6 +139,25 @@ namespace Configurator.Tests
                 session.PlugIn(firmware: "1.01", activated: true);
                 Process program = session.StartProcess();
                 Assert.Equal(PagesOf(mibeRio.Properties.Resources.FirmwareRussian), Flash(session, program, Session.WaitForWindow("Firmware update")));
+            }
+        }
+
+        [Fact]
+        public void AFlashCutOffMidWriteEndsWithNoAnswerShown()
+        {
+            using (Session session = new Session())
+            {
+                session.PlugIn(firmware: "1.01", activated: true);
+                Process program = session.StartProcess();
+                Session.Click(Session.WaitForWindow("Firmware update"), 395, 207);
+                Session.WaitForWindow("Connect the device in boot mode.");
+                session.Unplug();
+                session.PlugIn(boot: true);
+                string pages = Path.Combine(session.Folder, Session.Port + ".pages");
+                Session.WaitFor(() => new FileInfo(pages).Length > 0);
+                session.Unplug();
+                Session.WaitFor(() => Session.FindWindow("No answer.") != "", 30);
+                Assert.False(program.HasExited);
             }
         }
 
