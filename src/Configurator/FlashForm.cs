@@ -142,8 +142,9 @@ namespace Configurator
               webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Download_Completed);
             }
           }
-          catch (ExecutionEngineException ex)
+          catch (Exception ex)
           {
+            this.updateButton.Enabled = true;
             int num = (int) MessageBox.Show(StringTable.GetString591() + ex.Message);
           }
         }
@@ -169,6 +170,12 @@ namespace Configurator
 
     private void Download_Completed(object sender, AsyncCompletedEventArgs e)
     {
+      if (e.Error != null)
+      {
+        this.updateButton.Enabled = true;
+        int num = (int) MessageBox.Show(StringTable.GetString591() + e.Error.Message);
+        return;
+      }
       this.SetStatus(StringTable.GetString594());
       this.StartFlashing();
     }

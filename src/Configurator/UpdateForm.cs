@@ -67,6 +67,11 @@ namespace Configurator
 
 		private void OnDownloadCompleted(object sender, AsyncCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				MessageBox.Show(e.Error.Message);
+				return;
+			}
 			Console.WriteLine(StringTable.GetString638());
 			Process.Start(StringTable.GetString639());
 			Environment.Exit(0);

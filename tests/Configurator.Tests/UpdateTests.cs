@@ -32,6 +32,25 @@ namespace Configurator.Tests
         }
 
         [Fact]
+        public void AFailedProgramUpdateDownloadIsShownAndNothingIsStarted()
+        {
+            using (Session session = new Session())
+            {
+                WebServiceStandIn web = session.GoOnline();
+                web.AppVersion = "1.05";
+                web.Installer = "missing-setup.exe";
+                Process program = session.StartProcess();
+                Session.Type(Session.WaitForWindow("Program update"), "space");
+                // The message box's OK button.
+                Session.Type(Session.WaitForWindow("OK"), "Return");
+                Session.WaitFor(() => Session.FindWindow("OK") == "");
+                Assert.NotEqual("", Session.FindWindow("Program update"));
+                Assert.False(program.HasExited);
+                Assert.False(File.Exists(Path.Combine(session.Folder, "installer-ran.txt")));
+            }
+        }
+
+        [Fact]
         public void AnEqualProgramVersionStartsTheProgramAsUsual()
         {
             using (Session session = new Session())
