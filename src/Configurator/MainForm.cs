@@ -447,7 +447,7 @@ namespace Configurator {
 
 		private void CheckForFirmwareUpdate(float v)
 		{
-			string result = Request(StringTable.GetString405() + v.ToString() + StringTable.GetString406() + ActivationCode);
+			string result = Request(StringTable.GetString405() + v.ToString(CultureInfo.InvariantCulture) + StringTable.GetString406() + ActivationCode);
 
 			if (result == null)
 			{

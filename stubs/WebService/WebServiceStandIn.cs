@@ -1,12 +1,13 @@
 // Stand-in for the program's web service, which can't be had: an HTTP server on 127.0.0.1 that the
 // program reaches through the standard http_proxy setting, so that it keeps its own http://
 // addresses (from the string table). It answers the network probe; the program-version query with
-// the version, log and installer that it is started with; the firmware query with the firmware
-// version, log and file that it is started with (either not offered: not found); downloads of the
-// files in its folder; and the activation request, which it always refuses, as a licence server
-// does (an empty answer).
+// the version, log and installer that it is started with; the firmware query, whose device version
+// must read as a number, with the firmware version, log and file that it is started with (either
+// not offered: not found); downloads of the files in its folder; and the activation request, which
+// it always refuses, as a licence server does (an empty answer).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -96,11 +97,18 @@ public class WebServiceStandIn
         if (url == service + StringTable.GetString398())
             return AppVersion == null ? null : Json(new { version = AppVersion, url = service + "files/" + Installer, log = AppLog });
         if (url.StartsWith(service + StringTable.GetString405()))
-            return FirmwareVersion == null ? null : Json(new { url = service + "files/" + Firmware, version = FirmwareVersion, log = FirmwareLog });
+            return FirmwareVersion == null || !IsVersion(url.Substring((service + StringTable.GetString405()).Length).Split('&')[0]) ? null : Json(new { url = service + "files/" + Firmware, version = FirmwareVersion, log = FirmwareLog });
         if (url == StringTable.GetString1())
             return new byte[0];
         string file = url.StartsWith(service + "files/") ? Path.Combine(Files, Path.GetFileName(url)) : null;
         return file != null && File.Exists(file) ? File.ReadAllBytes(file) : null;
+    }
+
+    /// <summary>Whether the device's version in a firmware query reads as a number (1.02).</summary>
+    private static bool IsVersion(string text)
+    {
+        float version;
+        return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out version);
     }
 
     private static byte[] Json(object value)

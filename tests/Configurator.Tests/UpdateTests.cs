@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -102,17 +103,26 @@ namespace Configurator.Tests
         [Fact]
         public void OnlineANewerFirmwareIsOfferedWithItsVersionAndLog()
         {
-            using (Session session = new Session())
+            // The program runs where the decimal separator is a comma; the service reads 1.02.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("ru-RU");
+            try
             {
-                WebServiceStandIn web = session.GoOnline();
-                web.FirmwareVersion = 1.05f;
-                web.FirmwareLog = "Faster start";
-                web.Firmware = "firmware.bin";
-                session.PlugIn(activated: true);
-                session.Start();
-                FlashForm flash = Session.WaitForForm<FlashForm>();
-                Assert.Equal("1.05", Text(flash, "versionLabel"));
-                Assert.Equal("Changes: Faster start", Text(flash, "logTextBox"));
+                using (Session session = new Session())
+                {
+                    WebServiceStandIn web = session.GoOnline();
+                    web.FirmwareVersion = 1.05f;
+                    web.FirmwareLog = "Faster start";
+                    web.Firmware = "firmware.bin";
+                    session.PlugIn(activated: true);
+                    session.Start();
+                    FlashForm flash = Session.WaitForForm<FlashForm>();
+                    Assert.Equal("1.05", Text(flash, "versionLabel"));
+                    Assert.Equal("Changes: Faster start", Text(flash, "logTextBox"));
+                }
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
             }
         }
 
