@@ -185,6 +185,7 @@ namespace Configurator {
 			int num1 = GetDeviceCaps(desktopWnd, 10);  //Get scale factor
 			float factor = ((float)GetDeviceCaps(desktopWnd, 117) / (float)num1);
 			desktop.ReleaseHdc(desktopWnd);
+			desktop.Dispose();
 			return factor;
 		}
 
@@ -527,6 +528,7 @@ namespace Configurator {
 					rData += str;
 					count = sr.Read(buffer, 0, 256);
 				}
+				resp.Close();
 				return rData;
 
 			}
