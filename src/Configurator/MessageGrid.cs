@@ -80,7 +80,7 @@ namespace Configurator
                     queueIdle = false;
                     foreach (CanFrame item in pendingFrames)
                     {
-                        table.Rows.Add(new object[] { item.bus, item.frameid, item.data });
+                        Invoke(new Action(() => table.Rows.Add(new object[] { item.bus, item.frameid, item.data })));
                     }
                     pendingFrames.Clear();
                     queueIdle = true;

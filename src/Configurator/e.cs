@@ -294,7 +294,7 @@ namespace Configurator
 				replyReceived = false;
 				if (receiveBuffer[0] == 32)
 				{
-					if (receiveBuffer[0] == 48)
+					if (receiveBuffer[1] == 48)
 					{
 						isSlaveReady = true;
 					}
@@ -592,7 +592,7 @@ namespace Configurator
 			for (int i = 0; i < num - 1; i++)
 			{
 				byte[] array5 = new byte[8];
-				array5[0] = (byte)(i + 33);
+				array5[0] = (byte)(32 + (i + 1) % 16);
 				for (int j = 0; j < 7; j++)
 				{
 					if (j + i * 7 + 6 < array2.Length)
