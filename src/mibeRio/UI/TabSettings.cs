@@ -53,6 +53,9 @@ namespace mibeRio.UI
             if (serial == null || !serial.isConnected)
             {
                 System.Console.WriteLine(StringTable.GetString656());
+                Invoke((MethodInvoker)delegate {
+                    this.form.WaitPanel.Visible = false;
+                });
                 return;
             }
 
@@ -127,7 +130,7 @@ namespace mibeRio.UI
 
         private void ParseUserCFGs(byte[] body)
         {
-            if (body != null && body.Length > 4)
+            if (body != null && body.Length >= 4)
             {
                 int num = body.Length / 4;
                 for (int i = 0; i < num; i++)
